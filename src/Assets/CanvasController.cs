@@ -298,8 +298,8 @@ public class CanvasController : MonoBehaviour {
                 if (buton == 3)
                 {
                     pos1.SetActive(false);
-                    pos1.SetActive(false);
-                    pos1.SetActive(false);
+                    pos2.SetActive(false);
+                    pos3.SetActive(false);
                     UIButtons[6].SetActive(false);
                     ShowBar2[3].SetActive(true);
                     UIButtons[7].SetActive(true);
@@ -578,7 +578,7 @@ public class CanvasController : MonoBehaviour {
         {
             ChrPanels[3].SetActive(true);
             ChrButtons[4].SetActive(true);
-            ChrButtons[5].SetActive(false);
+            ChrButtons[6].SetActive(false);
             ChrButtons[2].SetActive(true);
             ChrButtons[0].SetActive(true);
             ChrButtons[7].SetActive(true);
@@ -588,11 +588,11 @@ public class CanvasController : MonoBehaviour {
         else if (chr1 == 5)
         {
             ChrPanels[4].SetActive(true);
-            ChrButtons[3].SetActive(false);
+            ChrButtons[8].SetActive(false);
             ChrButtons[6].SetActive(true);
             ChrButtons[2].SetActive(true);
             ChrButtons[0].SetActive(true);
-            ChrButtons[7].SetActive(false);
+            ChrButtons[4].SetActive(true);
             ChrButtons[9].SetActive(true);
         }
 
