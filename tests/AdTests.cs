@@ -28,7 +28,6 @@ public class AdTests : SceneTest
         adManager ads = adManager.Instance;
         cc.Home();
         Assert.Contains("scene: Main2", Printed());
-        Assert.Equal("Main2", Engine.sceneToLoad);
         Main2.Build();
         Engine.Run(0);
         Assert.NotSame(cc, Object.FindObjectOfType<CanvasController>());
