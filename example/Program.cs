@@ -19,6 +19,7 @@ string line;
 while ((line = Console.ReadLine()) != null)
 {
     string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    if (words.Length == 0) continue;
     try
     {
         if (words.Length == 2 && words[0] == "wait") Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
@@ -48,7 +49,7 @@ void Click(string[] target, string[] args)
     MethodInfo method = type.GetMethod(target[1]);
     FieldInfo field = type.GetField(target[1]);
     if (method != null)
-        method.Invoke(component, method.GetParameters().Select((p, i) => i < args.Length ? Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture) : p.DefaultValue).ToArray());
+        method.Invoke(component, method.GetParameters().Select((p, i) => i < args.Length ? Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture) : p.HasDefaultValue ? p.DefaultValue : throw new Exception(target[1] + " needs a number")).ToArray());
     else if (field != null && args.Length == 1)
         field.SetValue(component, Convert.ChangeType(args[0], field.FieldType, CultureInfo.InvariantCulture));
     else
