@@ -56,6 +56,7 @@ void Click(string[] target, string[] args)
         throw new Exception("no " + target[1] + " in " + target[0]);
 }
 
+// Builds Main2 anew: SceneManager.LoadScene has already destroyed the last scene's objects, but for those kept by DontDestroyOnLoad.
 void Load()
 {
     Engine.sceneToLoad = null;
