@@ -3,7 +3,7 @@ using Xunit;
 
 public class AdTests : SceneTest
 {
-    // Job 10: an interstitial shows once when loaded, and the banner is requested at the top.
+    // An interstitial shows once when loaded, and the banner is requested at the top.
     [Fact]
     public void InterstitialShowsOnlyWhenLoadedAndBannerIsRequested()
     {
@@ -20,7 +20,7 @@ public class AdTests : SceneTest
         Assert.Contains("ad: banner at Top", Printed());
     }
 
-    // Job 6: home loads Main2 anew; the first ad manager carries on, the scene's new one destroys itself.
+    // Home loads Main2 anew; the first ad manager carries on, the scene's new one destroys itself.
     [Fact]
     public void HomeLoadsTheSceneAnewWithTheSameAdManager()
     {

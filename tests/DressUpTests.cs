@@ -10,7 +10,6 @@ public class DressUpTests : SceneTest
         return Enumerable.Range(0, objects.Length).Where(i => objects[i].activeSelf).ToArray();
     }
 
-    // Job 1
     [Fact]
     public void OpeningShowsCharacterOneThenClosesThePanelsAndShowsTheHand()
     {
@@ -29,7 +28,7 @@ public class DressUpTests : SceneTest
         Assert.False(On("hand"));
     }
 
-    // Job 2, on a narrow screen
+    // On a narrow screen
     [Fact]
     public void CategoryShowsItsBarAndButtonAndZoomsForThreeToFive()
     {
@@ -60,7 +59,6 @@ public class DressUpTests : SceneTest
         Assert.Equal(1.2f, cc.startMarker8.localScale.x);
     }
 
-    // Job 3
     [Fact]
     public void PickingButtonTwoShowsCharacterThree()
     {
@@ -96,7 +94,7 @@ public class DressUpTests : SceneTest
         }
     }
 
-    // Job 4, with two options put on before the undo
+    // With two options put on before the undo
     [Fact]
     public void OptionGoesOnAloneAndUndoPutsBackTheOneWornBefore()
     {
@@ -118,7 +116,6 @@ public class DressUpTests : SceneTest
         return Main2.Objects.Where(go => go.name.StartsWith(part)).ToArray();
     }
 
-    // Job 5
     [Fact]
     public void LockedItemDialogueOpensOverTheBoxAndCloses()
     {
@@ -131,7 +128,6 @@ public class DressUpTests : SceneTest
         Assert.False(On("panelBox"));
     }
 
-    // Job 7
     [Fact]
     public void TapHidesTheHandWhichComesBackAfterFifteenQuietSeconds()
     {

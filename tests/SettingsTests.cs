@@ -3,7 +3,7 @@ using Xunit;
 
 public class SettingsTests : SceneTest
 {
-    // Job 11: with sound off no click sounds, with music off no music plays.
+    // With sound off no click sounds, with music off no music plays.
     [Fact]
     public void SoundAndMusicOffKeepTheGameSilent()
     {

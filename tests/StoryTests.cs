@@ -14,7 +14,6 @@ public class StoryTests : SceneTest
         school = story.scencesInGame[2].GetComponent<SchoolDialogue>();
     }
 
-    // Job 8
     [Fact]
     public void StoryStepsLeadFromHomeThroughTheDressUps()
     {
@@ -50,7 +49,6 @@ public class StoryTests : SceneTest
         Assert.False(On("buttons[0]") || On("buttons[1]"));
     }
 
-    // Job 9
     [Fact]
     public void SchoolConversationTypesLineOneThenPassesTheWord()
     {
