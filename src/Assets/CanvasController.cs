@@ -188,7 +188,7 @@ public class CanvasController : MonoBehaviour {
         {
             position = 2;
            
-            gm.GetComponent<GameManager>().DoneButtons[0].SetActive(true);
+            gm.DoneButtons[0].SetActive(true);
             txt[0].SetActive(false);
             txt[1].SetActive(false);
             txt[2].SetActive(false);
