@@ -45,7 +45,7 @@ public class CanvasController : MonoBehaviour {
 
     public Canvas can;
 
-    Vector3 sta;
+    Vector3 screenTopRight;
 
     static int trackAd;
     bool checkShow;
@@ -75,7 +75,7 @@ public class CanvasController : MonoBehaviour {
         position = 1;
 
         can.renderMode = RenderMode.ScreenSpaceOverlay;
-        sta = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
+        screenTopRight = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
 
         adManager.Instance.LoadAd(true);
 
@@ -137,7 +137,7 @@ public class CanvasController : MonoBehaviour {
             Vector3 cc = new Vector3(1.2f, 1.2f, 1.2f);
             Vector3 dd = new Vector3(3.2f, 4f, 4f);
 
-            if (sta.x < 3.5f)
+            if (screenTopRight.x < 3.5f)
             {
                 aa = new Vector3(1.2f, 1.2f, 1.2f);
                 bb = new Vector3(2.4f, 2.4f, 2f);
@@ -146,7 +146,7 @@ public class CanvasController : MonoBehaviour {
                 dd = new Vector3(2.4f, 2.4f, 2f);
 
             }
-            else if(sta.x > 3.5f)
+            else if(screenTopRight.x > 3.5f)
             {
                 aa = new Vector3(1.2f, 1.2f, 1.2f);
                 bb = new Vector3(4f, 4f, 4f);
