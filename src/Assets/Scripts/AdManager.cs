@@ -85,10 +85,8 @@ public class adManager : MonoBehaviour
 
     public void LoadAd(bool showOnLoad = true)
     {
-        string advertId = adUnitIdAndriod;
-
         // Initialize an InterstitialAd.
-        interstitial = new InterstitialAd(advertId);
+        interstitial = new InterstitialAd(adUnitIdAndriod);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
 
